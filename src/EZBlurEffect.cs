@@ -73,16 +73,14 @@ public class EZBlurEffect : MonoBehaviour
         {
             enabled = false;
             ret = 1;
-            return;
         }
 
 		// The shader null check must come first; short-circuiting stops material from being built
 		// from a missing shader.
-		if (!m_blurShader || !material.shader.isSupported)
+		else if (!m_blurShader || !material.shader.isSupported)
         {
 			enabled = false;
             ret = 2;
-            return;
         }
 
         if (m_cb != null)
