@@ -92,6 +92,6 @@ public class EZBlurEffect : MonoBehaviour
 
     void OnRenderImage(RenderTexture source, RenderTexture destination)
     {
-        Graphics.Blit(source, destination, material, 0);
+        Graphics.Blit(source, destination, material, pass);
     }
 }
