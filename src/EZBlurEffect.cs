@@ -57,7 +57,7 @@ public class EZBlurEffect : MonoBehaviour
     }  
     #endregion
 
-    #region MonoBehaviour FUnctions
+    #region MonoBehaviour Functions
     protected void OnDisable()
     {
         if (m_Material)
